@@ -1,0 +1,11 @@
+using Volo.Abp.Localization;
+using Volo.Abp.Settings;
+
+namespace QuaviNia.XTime.Course.Settings;
+
+public class CourseSettingDefinitionProvider : SettingDefinitionProvider
+{
+    public override void Define(ISettingDefinitionContext context)
+    {
+    }
+}
