@@ -1,5 +1,3 @@
-using Volo.Abp.Data;
-
 namespace QuaviNia.XTime.Course;
 
 public static class CourseDbProperties

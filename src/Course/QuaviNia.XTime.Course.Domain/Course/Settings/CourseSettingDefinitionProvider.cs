@@ -1,4 +1,3 @@
-using Volo.Abp.Localization;
 using Volo.Abp.Settings;
 
 namespace QuaviNia.XTime.Course.Settings;

@@ -1,0 +1,6 @@
+namespace QuaviNia.XTime.Enum.Article;
+
+public enum AlbumStatus
+{
+    Enable
+}

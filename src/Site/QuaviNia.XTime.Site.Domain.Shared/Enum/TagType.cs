@@ -1,0 +1,6 @@
+namespace QuaviNia.XTime.Site.Enum;
+
+public enum TagType
+{
+    Album
+}
