@@ -22,12 +22,12 @@ public class AlbumTagsManager : DomainService
     private readonly IAlbumTagsRepository _courseAlbumTagsRepository;
     private readonly TagsManager _tagsManager;
 
-    public AlbumTagsManager(IAlbumsRepository albumsRepository, CategoriesManager categoriesManager, ITagsRepository tagsRepository, IAlbumTagsRepository articleTagsRepository, TagsManager tagsManager)
+    public AlbumTagsManager(IAlbumsRepository albumsRepository, CategoriesManager categoriesManager, ITagsRepository tagsRepository, IAlbumTagsRepository albumTagsRepository, TagsManager tagsManager)
     {
         _courseAlbumsRepository = albumsRepository;
         _categoriesManager = categoriesManager;
         _tagsRepository = tagsRepository;
-        _courseAlbumTagsRepository = articleTagsRepository;
+        _courseAlbumTagsRepository = albumTagsRepository;
         _tagsManager = tagsManager;
     }
 
