@@ -168,8 +168,7 @@ public class AlbumVideos : Entity<Guid>, ISoftDelete, IMultiTenant
     
     public AlbumVideos SetStatus(AlbumStatus status)
     {
-        bool isDefined = System.Enum.IsDefined(typeof(AlbumStatus), status);
-        if (!isDefined)
+        if (!System.Enum.IsDefined(typeof(AlbumStatus), status))
         {
             throw new ArgumentException(string.Format("{0}参数错误", nameof(status)));
         }

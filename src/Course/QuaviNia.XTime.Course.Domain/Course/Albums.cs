@@ -165,8 +165,7 @@ public class Albums : AuditedAggregateRoot<Guid>, ISoftDelete, IMultiTenant
 
     public Albums SetStatus(AlbumStatus status)
     {
-        bool isDefined = System.Enum.IsDefined(typeof(AlbumStatus), status);
-        if (!isDefined)
+        if (!System.Enum.IsDefined(typeof(AlbumStatus), status))
         {
             throw new ArgumentException("status is not correct!");
         }

@@ -84,9 +84,7 @@ public class AlbumTagsManager : DomainService
 
         await _courseAlbumTagsRepository.DeleteAsync(x => x.AlbumId == courseAlbumId).ConfigureAwait(false);
 
-        List<AlbumTags> courseAlbumTags = await CreateAsync(courseAlbumId, courseAlbum.SiteId, tagNameList)
+        return await CreateAsync(courseAlbumId, courseAlbum.SiteId, tagNameList)
             .ConfigureAwait(false);
-
-        return courseAlbumTags;
     }
 }

@@ -76,9 +76,7 @@ public class AlbumVideosManager : DomainService
         courseAlbumVideos.SetSort(sort);
         courseAlbumVideos.SetVideoUrl(videoUrl);
 
-        courseAlbumVideos = await _courseAlbumVideosRepository.InsertAsync(courseAlbumVideos).ConfigureAwait(false);
-
-        return courseAlbumVideos;
+        return await _courseAlbumVideosRepository.InsertAsync(courseAlbumVideos).ConfigureAwait(false);
     }
 
     public virtual async Task<AlbumVideos> UpdateAsync(
@@ -122,9 +120,7 @@ public class AlbumVideosManager : DomainService
         courseAlbumVideos.SetSort(sort);
         courseAlbumVideos.SetVideoUrl(videoUrl);
         
-        courseAlbumVideos = await _courseAlbumVideosRepository.UpdateAsync(courseAlbumVideos).ConfigureAwait(false);
-
-        return courseAlbumVideos;
+        return await _courseAlbumVideosRepository.UpdateAsync(courseAlbumVideos).ConfigureAwait(false);
     }
 
     private async Task SetCourseAlbumId([Required(ErrorMessage = "{0}不能为空。")] AlbumVideos courseAlbumVideos,
